@@ -32,9 +32,9 @@ namespace Evtebex.DevicePlatform
         public string GetSn() => UnityEngine.SystemInfo.deviceUniqueIdentifier;
 
         /// <summary>
-        /// The model name here is taken from the engine's device name value.
+        /// The model name here is taken from the engine's device model value.
         /// </summary>
-        public string GetDeviceModel() => UnityEngine.SystemInfo.deviceName;
+        public string GetDeviceModel() => UnityEngine.SystemInfo.deviceModel;
     }
 
     public interface IDeviceIdentifierProvider
